@@ -2126,7 +2126,7 @@ namespace Cerebral_Arena
         {
             GraphicsDevice.Clear(Color.CornflowerBlue);
 
-            spriteBatch.Begin(SpriteBlendMode.AlphaBlend);
+            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend);
             switch (GameNumber)
             {
                 case 1:
