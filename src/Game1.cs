@@ -923,12 +923,10 @@ namespace Cerebral_Arena
                                     p.spawn = false;
                                 }
                             }
-                            // gameTime is not reset here. Wave 9 therefore starts at a count above
-                            // 3600 and ends when the same count passes 7200, about 60 seconds
-                            // later.
                             if (gameTime > 60 * 60)
                             {
                                 waveNumber = 9;
+                                gameTime = 0;
                             }
                             break;
                         }
@@ -1473,11 +1471,11 @@ namespace Cerebral_Arena
                     }
                 }
 
-                if (Math.Sqrt((shieldobject.position.X - boss1PowerShot.position.X) * (shieldobject.position.X - boss1PowerShot.position.X) + (shieldobject.position.Y - boss1PowerShot.position.Y) * (shieldobject.position.Y - boss1PowerShot.position.Y)) < 125 + 32)
+                if (Math.Sqrt((shieldobject.position.X - boss1PowerShotBox.position.X) * (shieldobject.position.X - boss1PowerShotBox.position.X) + (shieldobject.position.Y - boss1PowerShotBox.position.Y) * (shieldobject.position.Y - boss1PowerShotBox.position.Y)) < 125 + 32)
                 {
-                    if (boss1PowerShot.alive)
+                    if (boss1PowerShotBox.alive)
                     {
-                        boss1PowerShot.alive = false;
+                        boss1PowerShotBox.alive = false;
                     }
                 }
 
@@ -2052,11 +2050,9 @@ namespace Cerebral_Arena
                                     }
                                 }
                             }
-                            // The alive state is not checked here. A ball reaching a dead bot's
-                            // last position still explodes and adds 7 points.
                             for (int i = 0; i < 10; i++)
                             {
-                                if (Math.Sqrt((f.position.X - shootingEnemyBot[i].position.X) * (f.position.X - shootingEnemyBot[i].position.X) + (f.position.Y - shootingEnemyBot[i].position.Y) * (f.position.Y - shootingEnemyBot[i].position.Y)) < fireBallRadius + 32)
+                                if (shootingEnemyBot[i].alive && Math.Sqrt((f.position.X - shootingEnemyBot[i].position.X) * (f.position.X - shootingEnemyBot[i].position.X) + (f.position.Y - shootingEnemyBot[i].position.Y) * (f.position.Y - shootingEnemyBot[i].position.Y)) < fireBallRadius + 32)
                                 {
                                     shootingEnemyBot[i].alive = false;
                                     updateHitSound();
@@ -2269,6 +2265,7 @@ namespace Cerebral_Arena
             drawShieldWords();
 
             spriteBatch.DrawString(Font, "Level: " + waveNumber.ToString(), new Vector2(1040, 620), Color.White);
+            spriteBatch.DrawString(Font, "Score: " + score.ToString(), new Vector2(500, 620), Color.White);
             if (blueBot.Health > 25)
             {
                 spriteBatch.DrawString(Font, "Health: " + blueBot.Health.ToString(), new Vector2(800, 620), Color.Green);
