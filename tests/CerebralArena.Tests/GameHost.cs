@@ -12,11 +12,15 @@ using Xunit.Abstractions;
 using Xunit.Sdk;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
-[assembly: TestCollectionOrderer("CerebralArena.Tests.QuitLast", "CerebralArena.Tests")]
+[assembly: TestCollectionOrderer("CerebralArena.Tests.ByName", "CerebralArena.Tests")]
+[assembly: TestCaseOrderer("CerebralArena.Tests.ByName", "CerebralArena.Tests")]
 
 namespace CerebralArena.Tests
 {
-    /// <summary>SDL controller buttons and axes, as the virtual pad numbers them.</summary>
+    /// <summary>
+    /// SDL controller buttons and axes, as the virtual pad numbers them. A trigger is released at
+    /// -32768 and fully pulled at 32767.
+    /// </summary>
     public enum Pad { A = 0, B = 1, X = 2, Y = 3, Start = 6, RightShoulder = 10 }
     public enum Stick { LeftX = 0, LeftY = 1, RightX = 2, RightY = 3, RightTrigger = 5 }
 
@@ -35,6 +39,7 @@ namespace CerebralArena.Tests
         public readonly ManualResetEventSlim Ended = new ManualResetEventSlim();
         public readonly List<(ushort low, ushort high)> Rumbles = new List<(ushort, ushort)>();
         public uint[] Screen;
+        public int Frames;
         int left;
         bool draw;
         IntPtr joystick;
@@ -112,7 +117,9 @@ namespace CerebralArena.Tests
                 (left, draw) = steps.Take();
             }
             left--;
-            if (!draw || left > 0)
+            Frames++;
+            // The first frames are drawn, so that the window's new size reaches the back buffer.
+            if ((!draw || left > 0) && Frames > 2)
             {
                 Game.SuppressDraw();
             }
@@ -127,15 +134,28 @@ namespace CerebralArena.Tests
         /// <summary>Runs the given number of Updates; with draw, the last one is drawn into Screen.</summary>
         public void Step(int frames = 1, bool draw = false)
         {
-            done.Wait();
+            Wait();
             steps.Add((frames, draw));
-            done.Wait();
+            Wait();
             done.Release();
+        }
+
+        /// <summary>Waits for the game to stand still between Updates, or to have ended.</summary>
+        void Wait()
+        {
+            while (!done.Wait(100))
+            {
+                if (Ended.IsSet)
+                {
+                    done.Release();
+                    return;
+                }
+            }
         }
 
         void Idle()
         {
-            done.Wait();
+            Wait();
             done.Release();
         }
 
@@ -182,9 +202,205 @@ namespace CerebralArena.Tests
             return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
         }
 
+        /// <summary>Points the right stick along a screen direction, past the pad's dead zone.</summary>
+        public void Aim(Vector2 direction)
+        {
+            Point(Stick.RightX, Stick.RightY, direction, 8689 / 32767f);
+        }
+
+        /// <summary>Points the left stick along a screen direction, past the pad's dead zone.</summary>
+        public void Walk(Vector2 direction)
+        {
+            Point(Stick.LeftX, Stick.LeftY, direction, 7849 / 32767f);
+        }
+
+        void Point(Stick x, Stick y, Vector2 direction, float deadZone)
+        {
+            if (direction != Vector2.Zero)
+            {
+                direction.Normalize();
+            }
+            Axis(x, Raw(direction.X, deadZone));
+            Axis(y, Raw(direction.Y, deadZone));
+        }
+
+        static short Raw(float c, float deadZone)
+        {
+            return (short)(Math.Sign(c) * Math.Round((deadZone + Math.Abs(c) * (1 - deadZone)) * 32767));
+        }
+
+        public static Vector2 Position(object gameObject)
+        {
+            return Get<Vector2>(gameObject, "position");
+        }
+
+        public static bool Alive(object gameObject)
+        {
+            return Get<bool>(gameObject, "alive");
+        }
+
+        /// <summary>The centres of the enemies alive on the map that can reach the player.</summary>
+        public IEnumerable<Vector2> Threats(Vector2 player)
+        {
+            foreach (string pool in new[] { "orangeBotEnemy", "purpleBotEnemy", "shootingEnemyBot", "antEnemyLeft", "antEnemyRight" })
+            {
+                foreach (object enemy in Get<Array>(pool))
+                {
+                    if (Alive(enemy)) yield return Position(enemy);
+                }
+            }
+            foreach (string pool in new[] { "peonCar", "peonCarBottom" })
+            {
+                foreach (object car in Get<Array>(pool))
+                {
+                    Vector2 centre = Position(car) + new Vector2(32, 60);
+                    if (Alive(car) && Math.Abs(centre.X - player.X) < 90) yield return centre;
+                }
+            }
+            if (Alive(Get<object>("boss1"))) yield return Position(Get<object>("boss1")) + new Vector2(340, 300);
+        }
+
+        /// <summary>
+        /// Plays as a player would until the condition holds: drops the shield when it is ready and
+        /// shoots the nearest enemy outside it as often as the fire interval lets, running the given
+        /// number of Updates between shots.
+        /// </summary>
+        public void Fight(Func<bool> until, int most = 20000, int framesPerShot = 10, Func<bool> dropShield = null)
+        {
+            Axis(Stick.RightTrigger, 32767);
+            Vector2 player = Position(Get<object>("blueBot"));
+            int frames = 0;
+            while (!until() && frames < most)
+            {
+                if ((dropShield == null || dropShield()) && Get<int>("shieldDownTimer") >= 1200)
+                {
+                    Hold(Pad.RightShoulder, true);
+                    Step();
+                    Hold(Pad.RightShoulder, false);
+                }
+                // Back to the middle of the map after the tank has dragged the player off it.
+                Vector2 offset = Position(Get<object>("map")) - new Vector2(-800, -720);
+                Walk(offset.Length() > 100 ? offset : Vector2.Zero);
+                object shieldObject = Get<object>("shieldobject");
+                Vector2[] shots = Get<Array>("FireBall").Cast<object>().Where(f => Alive(f) && !Get<bool>(f, "almostDead")).Select(f => Get<Vector2>(f, "velocity")).ToArray();
+                Vector2[] near = Threats(player).Where(e => Vector2.Distance(e, player) < 450
+                    && !(Alive(shieldObject) && Vector2.Distance(e, Position(shieldObject)) < 180)
+                    && !shots.Any(v => Math.Abs(Cross(Vector2.Normalize(v), e - player)) < 40 && Vector2.Dot(v, e - player) > 0))
+                    .OrderBy(e => Vector2.Distance(e, player)).Take(1).ToArray();
+                int step = 5;
+                if (near.Length > 0)
+                {
+                    Aim(near[0] - player);
+                    float timer = Get<float>("PlayerOneFireBallTimer");
+                    if (timer < 152)
+                    {
+                        Thread.Sleep((int)(152 - timer));
+                    }
+                    step = (int)MathHelper.Clamp((Vector2.Distance(near[0], player) - 100) / 20, 2, framesPerShot);
+                }
+                Step(step);
+                frames += step;
+            }
+            Axis(Stick.RightTrigger, short.MinValue);
+            Walk(Vector2.Zero);
+        }
+
+        static float Cross(Vector2 a, Vector2 b)
+        {
+            return a.X * b.Y - a.Y * b.X;
+        }
+
+        public int Health
+        {
+            get { return Get<int>(Get<object>("blueBot"), "Health"); }
+        }
+
+        /// <summary>
+        /// Plays on to the start of the given wave: on from the game in play where it has not passed
+        /// it, else from a new game. The shield is kept ready for the boss.
+        /// </summary>
+        public void ReachWave(int wave)
+        {
+            int now = Get<int>("waveNumber");
+            if (Get<int>("GameNumber") != 2 || Get<bool>("gameOver") || Get<bool>("pause") || now == 0 || now > wave || now == 7 && !Alive(Get<object>("boss1")))
+            {
+                ToWaveOne();
+            }
+            PlayWave(wave);
+        }
+
+        /// <summary>Fights on until the given wave starts; the shield is kept ready for the boss.</summary>
+        public void PlayWave(int wave)
+        {
+            Fight(() => Get<int>("waveNumber") == wave || Get<bool>("gameOver"), 30000, 10, () => Get<int>("waveNumber") < 6 || Get<int>("waveNumber") == 6 && Get<int>("gameTime") < 500 || Get<int>("waveNumber") > 7);
+            Assert.Equal(wave, Get<int>("waveNumber"));
+        }
+
+        /// <summary>
+        /// Waits for an enemy of the pool within reach, with no shield up, and shoots it until it
+        /// dies; gives the points that the Update of its death brought, once a fireball kills one.
+        /// </summary>
+        public int Kill(string pool, float near = 150, float far = 400)
+        {
+            Vector2 player = Position(Get<object>("blueBot"));
+            Vector2 centre = pool.StartsWith("peonCar") ? new Vector2(32, 60) : Vector2.Zero;
+            object[] enemies = pool == "greenTank" ? new[] { Get<object>(pool) } : Get<Array>(pool).Cast<object>().ToArray();
+            for (int i = 0; i < 20000; i++)
+            {
+                object enemy = enemies.FirstOrDefault(e => Alive(e) && Vector2.Distance(Position(e) + centre, player) is var d && d > near && d < far);
+                if (enemy == null || Alive(Get<object>("shieldobject")))
+                {
+                    Step();
+                    continue;
+                }
+                Axis(Stick.RightTrigger, short.MaxValue);
+                int score = Get<int>("score");
+                Vector2 last = Position(enemy);
+                while (Alive(enemy) && Vector2.Distance(Position(enemy), last) < 50)
+                {
+                    last = Position(enemy);
+                    score = Get<int>("score");
+                    Aim(last + centre - player);
+                    Thread.Sleep(Math.Max(0, (int)(152 - Get<float>("PlayerOneFireBallTimer"))));
+                    Step();
+                }
+                Axis(Stick.RightTrigger, short.MinValue);
+                if (Get<int>("score") != score)
+                {
+                    return Get<int>("score") - score;
+                }
+            }
+            throw new TimeoutException("no " + pool + " was killed");
+        }
+
+        /// <summary>Draws one frame and tells whether a pixel of the colour lies in the area.</summary>
+        public bool Shows(Rectangle area, Color color)
+        {
+            Step(1, true);
+            for (int y = area.Top; y < area.Bottom; y++)
+            {
+                for (int x = area.Left; x < area.Right; x++)
+                {
+                    if (Screen[y * 1280 + x] == color.PackedValue)
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+
         /// <summary>Brings the game to the main menu with One Player selected, as a player would.</summary>
         public void ToMainMenu()
         {
+            foreach (Pad button in Enum.GetValues(typeof(Pad)))
+            {
+                Hold(button, false);
+            }
+            foreach (Stick axis in Enum.GetValues(typeof(Stick)))
+            {
+                Axis(axis, axis == Stick.RightTrigger ? short.MinValue : (short)0);
+            }
             StepUntil(() => Get<int>("GameNumber") == 1 && Get<int>("menuNumber") >= 2 || Get<int>("GameNumber") == 2);
             if (Get<int>("GameNumber") == 2)
             {
@@ -231,12 +447,17 @@ namespace CerebralArena.Tests
         }
     }
 
-    /// <summary>Runs the test classes by name, the one that quits the game last.</summary>
-    public sealed class QuitLast : ITestCollectionOrderer
+    /// <summary>Runs the test classes and their tests by name: the start first, the quit last.</summary>
+    public sealed class ByName : ITestCollectionOrderer, ITestCaseOrderer
     {
         public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections)
         {
-            return collections.OrderBy(c => c.DisplayName.Contains("QuitTests")).ThenBy(c => c.DisplayName);
+            return collections.OrderBy(c => c.DisplayName.Contains("StartTests") ? 0 : c.DisplayName.Contains("QuitTests") ? 2 : 1).ThenBy(c => c.DisplayName);
+        }
+
+        public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase
+        {
+            return testCases.OrderBy(t => t.TestMethod.Method.Name);
         }
     }
 }
