@@ -337,13 +337,16 @@ namespace CerebralArena.Tests
         }
 
         /// <summary>
-        /// Waits for an enemy of the pool within reach, with no shield up, and shoots it until it
-        /// dies; gives the points that the Update of its death brought, once a fireball kills one.
+        /// Waits for an enemy of the pool within reach, with no shield up, and shoots it, one
+        /// fireball at a time, until a fireball kills one in an Update where no other enemy dies;
+        /// gives the points that Update brought.
         /// </summary>
         public int Kill(string pool, float near = 150, float far = 400)
         {
             Vector2 player = Position(Get<object>("blueBot"));
             Vector2 centre = pool.StartsWith("peonCar") ? new Vector2(32, 60) : Vector2.Zero;
+            object[] all = new[] { "peonCar", "peonCarBottom", "orangeBotEnemy", "purpleBotEnemy", "shootingEnemyBot", "antEnemyLeft", "antEnemyRight" }
+                .SelectMany(p => Get<Array>(p).Cast<object>()).Append(Get<object>("greenTank")).ToArray();
             object[] enemies = pool == "greenTank" ? new[] { Get<object>(pool) } : Get<Array>(pool).Cast<object>().ToArray();
             for (int i = 0; i < 20000; i++)
             {
@@ -353,19 +356,26 @@ namespace CerebralArena.Tests
                     Step();
                     continue;
                 }
-                Axis(Stick.RightTrigger, short.MaxValue);
-                int score = Get<int>("score");
-                Vector2 last = Position(enemy);
-                while (Alive(enemy) && Vector2.Distance(Position(enemy), last) < 50)
+                int score, deaths;
+                do
                 {
-                    last = Position(enemy);
+                    bool flying = Get<Array>("FireBall").Cast<object>().Any(f => Alive(f) && !Get<bool>(f, "almostDead"));
+                    Axis(Stick.RightTrigger, flying ? short.MinValue : short.MaxValue);
+                    if (!flying)
+                    {
+                        Aim(Position(enemy) + centre - player);
+                        Thread.Sleep(Math.Max(0, (int)(152 - Get<float>("PlayerOneFireBallTimer"))));
+                    }
+                    (bool alive, Vector2 position)[] before = all.Select(e => (Alive(e), Position(e))).ToArray();
                     score = Get<int>("score");
-                    Aim(last + centre - player);
-                    Thread.Sleep(Math.Max(0, (int)(152 - Get<float>("PlayerOneFireBallTimer"))));
                     Step();
+                    // An enemy dies, or dies and comes back elsewhere in the same Update.
+                    Func<int, bool> died = e => before[e].alive && (!Alive(all[e]) || Vector2.Distance(Position(all[e]), before[e].position) > 50);
+                    deaths = Enumerable.Range(0, all.Length).Count(died);
                 }
+                while (deaths == 0);
                 Axis(Stick.RightTrigger, short.MinValue);
-                if (Get<int>("score") != score)
+                if (deaths == 1 && Get<int>("score") != score && (!Alive(enemy) || Vector2.Distance(Position(enemy), player) > far))
                 {
                     return Get<int>("score") - score;
                 }
