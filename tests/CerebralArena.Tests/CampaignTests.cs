@@ -141,7 +141,8 @@ namespace CerebralArena.Tests
             game.Axis(Stick.RightTrigger, short.MinValue);
             Assert.True(firedAt);
             Assert.Equal(0, GameHost.Get<int>(boss, "Health"));
-            Assert.Equal(10000, game.Get<int>("score") - score);
+            // The shield may take an enemy in the same Update, for 1 point each.
+            Assert.InRange(game.Get<int>("score") - score, 10000, 10009);
             Assert.Equal(8, game.Get<int>("waveNumber"));
         }
 
