@@ -33,6 +33,10 @@ namespace CerebralArena.Tests
     {
         public static readonly GameHost Running = Start();
 
+        /// <summary>The pools of enemies that home in on the player, and of the cars.</summary>
+        static readonly string[] Bots = { "orangeBotEnemy", "purpleBotEnemy", "shootingEnemyBot", "antEnemyLeft", "antEnemyRight" };
+        static readonly string[] Cars = { "peonCar", "peonCarBottom" };
+
         readonly BlockingCollection<(int frames, bool draw)> steps = new BlockingCollection<(int, bool)>();
         readonly SemaphoreSlim done = new SemaphoreSlim(0);
         public readonly Game1 Game1;
@@ -183,6 +187,15 @@ namespace CerebralArena.Tests
             Sdl<SetVirtual>("SDL_JoystickSetVirtualAxis")(joystick, (int)axis, value);
         }
 
+        /// <summary>Holds the left stick at a Y for some Updates and centres it for two.</summary>
+        public void Push(short y, int frames = 2)
+        {
+            Axis(Stick.LeftY, y);
+            Step(frames);
+            Axis(Stick.LeftY, 0);
+            Step(2);
+        }
+
         /// <summary>Holds a button for two Updates and releases it for two.</summary>
         public void Press(Pad button)
         {
@@ -242,14 +255,14 @@ namespace CerebralArena.Tests
         /// <summary>The centres of the enemies alive on the map that can reach the player.</summary>
         public IEnumerable<Vector2> Threats(Vector2 player)
         {
-            foreach (string pool in new[] { "orangeBotEnemy", "purpleBotEnemy", "shootingEnemyBot", "antEnemyLeft", "antEnemyRight" })
+            foreach (string pool in Bots)
             {
                 foreach (object enemy in Get<Array>(pool))
                 {
                     if (Alive(enemy)) yield return Position(enemy);
                 }
             }
-            foreach (string pool in new[] { "peonCar", "peonCarBottom" })
+            foreach (string pool in Cars)
             {
                 foreach (object car in Get<Array>(pool))
                 {
@@ -345,7 +358,7 @@ namespace CerebralArena.Tests
         {
             Vector2 player = Position(Get<object>("blueBot"));
             Vector2 centre = pool.StartsWith("peonCar") ? new Vector2(32, 60) : Vector2.Zero;
-            object[] all = new[] { "peonCar", "peonCarBottom", "orangeBotEnemy", "purpleBotEnemy", "shootingEnemyBot", "antEnemyLeft", "antEnemyRight" }
+            object[] all = Cars.Concat(Bots)
                 .SelectMany(p => Get<Array>(p).Cast<object>()).Append(Get<object>("greenTank")).ToArray();
             object[] enemies = pool == "greenTank" ? new[] { Get<object>(pool) } : Get<Array>(pool).Cast<object>().ToArray();
             for (int i = 0; i < 20000; i++)
@@ -434,13 +447,8 @@ namespace CerebralArena.Tests
                 case 4: Press(Pad.B); break;
                 case 5: Press(Pad.B); break;
             }
-            for (int i = 0; i < 2; i++)
-            {
-                Axis(Stick.LeftY, -32768);
-                Step(2);
-                Axis(Stick.LeftY, 0);
-                Step(2);
-            }
+            Push(-32768);
+            Push(-32768);
             Assert.Equal(3, Get<int>("menuNumber"));
             Assert.Equal(1, Get<int>("menuSelection"));
         }

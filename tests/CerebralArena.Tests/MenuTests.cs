@@ -9,12 +9,9 @@ namespace CerebralArena.Tests
     {
         readonly GameHost game = GameHost.Running;
 
-        void Push(short y, int frames = 3)
+        void Push(short y)
         {
-            game.Axis(Stick.LeftY, y);
-            game.Step(frames);
-            game.Axis(Stick.LeftY, 0);
-            game.Step(2);
+            game.Push(y, 3);
         }
 
         [Fact]

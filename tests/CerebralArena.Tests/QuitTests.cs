@@ -10,13 +10,8 @@ namespace CerebralArena.Tests
         public void QuitGameEndsTheProgram()
         {
             game.ToMainMenu();
-            for (int i = 0; i < 2; i++)
-            {
-                game.Axis(Stick.LeftY, 32767);
-                game.Step(2);
-                game.Axis(Stick.LeftY, 0);
-                game.Step(2);
-            }
+            game.Push(32767);
+            game.Push(32767);
             Assert.Equal(3, game.Get<int>("menuSelection"));
             Assert.False(game.Ended.IsSet);
             game.Press(Pad.A);
