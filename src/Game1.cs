@@ -1673,6 +1673,7 @@ namespace Cerebral_Arena
                     vibrationCounter = 10;
                     playerMovmentSpeed = 2;
                     greenTank.velocity = Vector2.Zero;
+                    greenTank.position = map.velocity + greenTank.position;
                 }
                 else
                 {
@@ -1844,7 +1845,7 @@ namespace Cerebral_Arena
                     {
                         // While the tank holds the player, the map is pushed along the tank's
                         // rotation at 3 px per frame. This drags the player away from the tank
-                        // until it dies, which restores normal control.
+                        // until it is out of range or dies, which restores normal control.
                         map.velocity = new Vector2((float)(Math.Cos(greenTank.rotation)), (float)(Math.Sin(greenTank.rotation))) * 3;
                         if (!greenTank.alive)
                         {

@@ -80,6 +80,9 @@ namespace CerebralArena.Tests
                         Assert.NotEqual(levelOne.Skip(620 * 1280).Take(25 * 1280), game.Screen.Skip(620 * 1280).Take(25 * 1280));
                         object tank = game.Get<object>("greenTank");
                         Assert.Equal(35, GameHost.Get<int>(tank, "Health"));
+                        // Within 110 px the tank grabs the player and drags them apart, then lets go.
+                        game.StepUntil(() => game.Get<int>("playerMovmentSpeed") == 2);
+                        game.StepUntil(() => game.Get<int>("playerMovmentSpeed") == 1, 60);
                         Assert.Equal(25, game.Kill("greenTank", 0, 300));
                         break;
                     case 3:
