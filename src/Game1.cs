@@ -541,6 +541,7 @@ namespace Cerebral_Arena
                                     // intro 2.
                                     intro = 1;
                                     gameTime = 0;
+                                    introTime = 0;
                                     introductionInstance.Volume = .99f;
                                     introductionInstance.Play();
                                 };
@@ -706,10 +707,14 @@ namespace Cerebral_Arena
                     vibrationCounter = 0;
                     blueBot.Health = 100;
                     shieldDownTimer = 0;
-                    // These sound instances are disposed because loadCerebralArena creates new
-                    // ones on the next start.
+                    // These are disposed because LoadContent creates a new batch and menu sounds
+                    // now, and loadCerebralArena new sound instances on the next start.
                     GameBackgroundMusicInstance.Dispose();
                     welcomeInstance.Dispose();
+                    hitInstance.Dispose();
+                    introductionInstance.Dispose();
+                    MenuBackgroundMusicInstance.Dispose();
+                    spriteBatch.Dispose();
                     LoadContent();
                 }
                 if (GamePad.GetState(mPlayerOne).Buttons.A == ButtonState.Pressed)
@@ -733,6 +738,11 @@ namespace Cerebral_Arena
                     blueBot.Health = 100;
                     shieldDownTimer = 0;
                     GameBackgroundMusicInstance.Dispose();
+                    welcomeInstance.Dispose();
+                    hitInstance.Dispose();
+                    introductionInstance.Dispose();
+                    MenuBackgroundMusicInstance.Dispose();
+                    spriteBatch.Dispose();
                     LoadContent();
                 }
                 // The boss keeps moving and firing behind the game-over screen. Other enemies
