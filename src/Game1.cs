@@ -1131,7 +1131,6 @@ namespace Cerebral_Arena
                         blueBotHit();
                         shootingBotBullet[i].alive = false;
                     }
-                    Rectangle setBallCollision = new Rectangle((int)shootingBotBullet[i].position.X, (int)shootingBotBullet[i].position.Y, shootingBotBullet[i].sprite.Width, shootingBotBullet[i].sprite.Height);
                     if (!indoorMap.Contains(new Point((int)shootingBotBullet[i].position.X, (int)shootingBotBullet[i].position.Y)))
                     {
                         shootingBotBullet[i].alive = false;
@@ -1201,7 +1200,6 @@ namespace Cerebral_Arena
         {
             if (boss1.alive)
             {
-                Rectangle boss1Rec = new Rectangle((int)boss1.position.X, (int)boss1.position.Y, boss1.sprite.Width, boss1.sprite.Height);
                 // The boss descends 1 px per frame until its top is 360 px below the map's top.
                 // From then on it only follows the scrolling.
                 if (boss1.position.Y < map.position.Y + 360)
@@ -1274,7 +1272,6 @@ namespace Cerebral_Arena
             else if (boss1PowerShotBox.alive == true)
             {
                 boss1PowerShotBox.position = boss1PowerShotBox.position + boss1PowerShotBox.velocity + map.velocity;
-                Rectangle boss1PowerShotBoxCollision = new Rectangle((int)boss1PowerShotBox.position.X, (int)boss1PowerShotBox.position.Y, boss1PowerShotBox.sprite.Width, boss1PowerShotBox.sprite.Height);
                 if (Math.Sqrt((blueBot.position.X - boss1PowerShotBox.position.X) * (blueBot.position.X - boss1PowerShotBox.position.X) + (blueBot.position.Y - boss1PowerShotBox.position.Y) * (blueBot.position.Y - boss1PowerShotBox.position.Y)) < 32 + 32)
                 {
                     // A power shot hit costs 5 health, and each call restarts the 10-frame rumble.
@@ -1306,7 +1303,6 @@ namespace Cerebral_Arena
                         blueBotHit();
                         b.alive = false;
                     }
-                    Rectangle setBallCollision = new Rectangle((int)b.position.X, (int)b.position.Y, b.sprite.Width, b.sprite.Height);
                     if (!indoorMap.Contains(new Point((int)b.position.X, (int)b.position.Y)))
                     {
                         b.alive = false;
@@ -1323,7 +1319,6 @@ namespace Cerebral_Arena
                         blueBotHit();
                         b.alive = false;
                     }
-                    Rectangle setBallCollision = new Rectangle((int)b.position.X, (int)b.position.Y, b.sprite.Width, b.sprite.Height);
                     if (!indoorMap.Contains(new Point((int)b.position.X, (int)b.position.Y)))
                     {
                         b.alive = false;
@@ -1810,7 +1805,6 @@ namespace Cerebral_Arena
                 if (GamePad.GetState(mPlayerOne).Buttons.RightShoulder == ButtonState.Pressed)
                 {
                     shieldDownTimer = 0;
-                    shieldDownTimer = 0;
                     dropShield();
                 }
             }
@@ -1840,10 +1834,9 @@ namespace Cerebral_Arena
                         if (GamePad.GetState(mPlayerOne).ThumbSticks.Left.Y > 0.2 || GamePad.GetState(mPlayerOne).ThumbSticks.Left.X > 0.2
              || GamePad.GetState(mPlayerOne).ThumbSticks.Left.Y < -0.2 || GamePad.GetState(mPlayerOne).ThumbSticks.Left.X < -0.2)
                         {
-                            float angle = leftStickAngle;
                             // The map moves opposite the stick at 5 px per frame, which makes the
                             // player appear to walk with the stick.
-                            map.velocity = new Vector2((float)(Math.Cos(angle)), (float)(Math.Sin(angle))) * -5;
+                            map.velocity = new Vector2((float)Math.Cos(leftStickAngle), (float)Math.Sin(leftStickAngle)) * -5;
                         }
                         else
                         {
