@@ -544,25 +544,25 @@ namespace Cerebral_Arena
                                     introTime = 0;
                                     introductionInstance.Volume = .99f;
                                     introductionInstance.Play();
-                                };
+                                }
                                 break;
                             case 2:
                                 if (GamePad.GetState(mPlayerOne).Buttons.A == ButtonState.Pressed && previousGamePadState.Buttons.A == ButtonState.Released)
                                 {
                                     menuNumber = 4;
-                                };
+                                }
                                 break;
                             case 3:
                                 if (GamePad.GetState(mPlayerOne).Buttons.A == ButtonState.Pressed && previousGamePadState.Buttons.A == ButtonState.Released)
                                 {
                                     this.Exit();
-                                };
+                                }
                                 break;
                         }
                         if (GamePad.GetState(mPlayerOne).Buttons.B == ButtonState.Pressed && previousGamePadState.Buttons.B == ButtonState.Released)
                         {
                             menuNumber = 2;
-                        };
+                        }
                         // Only a full-deflection stick counts: Y exactly 1 or -1, coming from
                         // exactly 0. Each push moves the selection one step, and the stick must
                         // return to centre before the next.
@@ -588,7 +588,7 @@ namespace Cerebral_Arena
                         if (GamePad.GetState(mPlayerOne).ThumbSticks.Left.Y == 0)
                         {
                             LeftStickMenu = 0;
-                        };
+                        }
                         break;
                     }
                 case 4:
@@ -1562,19 +1562,19 @@ namespace Cerebral_Arena
             }
             if (pos1 == greenTank.position)
             {
-                greenTank.rotation = ((float)angle);
+                greenTank.rotation = (float)angle;
             }
             if (pos1 == bossBigGun.position)
             {
-                bossBigGun.rotation = ((float)angle);
+                bossBigGun.rotation = (float)angle;
             }
             if (pos1 == bossSmallGunLeft.position)
             {
-                bossSmallGunLeft.rotation = ((float)angle);
+                bossSmallGunLeft.rotation = (float)angle;
             }
             if (pos1 == bossSmallGunRight.position)
             {
-                bossSmallGunRight.rotation = ((float)angle);
+                bossSmallGunRight.rotation = (float)angle;
             }
             return angle;
         }
@@ -1783,8 +1783,8 @@ namespace Cerebral_Arena
         {
             // The Y axis is negated because stick Y points up while screen Y points down, giving a
             // screen-space angle.
-            rightStickAngle = (float)(Math.Atan2(-GamePad.GetState(mPlayerOne).ThumbSticks.Right.Y, GamePad.GetState(mPlayerOne).ThumbSticks.Right.X));
-            leftStickAngle = (float)(Math.Atan2(-GamePad.GetState(mPlayerOne).ThumbSticks.Left.Y, GamePad.GetState(mPlayerOne).ThumbSticks.Left.X));
+            rightStickAngle = (float)Math.Atan2(-GamePad.GetState(mPlayerOne).ThumbSticks.Right.Y, GamePad.GetState(mPlayerOne).ThumbSticks.Right.X);
+            leftStickAngle = (float)Math.Atan2(-GamePad.GetState(mPlayerOne).ThumbSticks.Left.Y, GamePad.GetState(mPlayerOne).ThumbSticks.Left.X);
 
             // Pausing is only read here, and this method runs only when not paused and past wave
             // 0. Pause is left by pressing A in updateCerebralArena, not Start.
@@ -1849,7 +1849,7 @@ namespace Cerebral_Arena
                         // While the tank holds the player, the map is pushed along the tank's
                         // rotation at 3 px per frame. This drags the player away from the tank
                         // until it is out of range or dies, which restores normal control.
-                        map.velocity = new Vector2((float)(Math.Cos(greenTank.rotation)), (float)(Math.Sin(greenTank.rotation))) * 3;
+                        map.velocity = new Vector2((float)Math.Cos(greenTank.rotation), (float)Math.Sin(greenTank.rotation)) * 3;
                         if (!greenTank.alive)
                         {
                             playerMovmentSpeed = 1;
@@ -2440,8 +2440,8 @@ namespace Cerebral_Arena
                     {
                         // The purple-fireball explosion is drawn at half scale with the same 64 px
                         // offset used for full-size frames.
-                        fireBallExplotionAnimation.position.X = (purpleBotEnemyFireball[i].position.X) - 64;
-                        fireBallExplotionAnimation.position.Y = (purpleBotEnemyFireball[i].position.Y) - 64;
+                        fireBallExplotionAnimation.position.X = purpleBotEnemyFireball[i].position.X - 64;
+                        fireBallExplotionAnimation.position.Y = purpleBotEnemyFireball[i].position.Y - 64;
 
                         switch (purpleBotEnemyFireball[i].animationTimer)
                         {
@@ -2851,8 +2851,8 @@ namespace Cerebral_Arena
                     {
                         // Subtracting 64 centres the 128 px explosion frame on the ball. The
                         // f.center origin shifts it further by the ball's half-size.
-                        fireBallExplotionAnimation.position.X = (f.position.X) - 64;
-                        fireBallExplotionAnimation.position.Y = (f.position.Y) - 64;
+                        fireBallExplotionAnimation.position.X = f.position.X - 64;
+                        fireBallExplotionAnimation.position.Y = f.position.Y - 64;
 
                         // animationTimer is 0 on the first exploding frame drawn after a hit,
                         // since fireBallExplotion runs in Update. There is no case 0, so that
