@@ -1298,7 +1298,7 @@ namespace Cerebral_Arena
                 if (b.alive)
                 {
                     b.position = b.position + b.velocity + map.velocity;
-                    if (Math.Sqrt((blueBot.position.X - b.position.X) * (blueBot.position.X - b.position.X) + (blueBot.position.Y - b.position.Y) * (blueBot.position.Y - b.position.Y)) < 32 + 8)
+                    if (Math.Sqrt((blueBot.position.X - b.position.X) * (blueBot.position.X - b.position.X) + (blueBot.position.Y - b.position.Y) * (blueBot.position.Y - b.position.Y)) < 32 + fireBallRadius)
                     {
                         blueBotHit();
                         b.alive = false;
@@ -1314,7 +1314,7 @@ namespace Cerebral_Arena
                 if (b.alive)
                 {
                     b.position = b.position + b.velocity + map.velocity;
-                    if (Math.Sqrt((blueBot.position.X - b.position.X) * (blueBot.position.X - b.position.X) + (blueBot.position.Y - b.position.Y) * (blueBot.position.Y - b.position.Y)) < 32 + 8)
+                    if (Math.Sqrt((blueBot.position.X - b.position.X) * (blueBot.position.X - b.position.X) + (blueBot.position.Y - b.position.Y) * (blueBot.position.Y - b.position.Y)) < 32 + fireBallRadius)
                     {
                         blueBotHit();
                         b.alive = false;
@@ -1487,7 +1487,7 @@ namespace Cerebral_Arena
                 // Shielded boss fireballs and bullets are removed without scoring.
                 foreach (GameObjects b in Boss1FireBallLeft)
                 {
-                    if (Math.Sqrt((shieldobject.position.X - b.position.X) * (shieldobject.position.X - b.position.X) + (shieldobject.position.Y - b.position.Y) * (shieldobject.position.Y - b.position.Y)) < 125 + 8)
+                    if (Math.Sqrt((shieldobject.position.X - b.position.X) * (shieldobject.position.X - b.position.X) + (shieldobject.position.Y - b.position.Y) * (shieldobject.position.Y - b.position.Y)) < 125 + fireBallRadius)
                     {
                         if (b.alive)
                         {
@@ -1498,7 +1498,7 @@ namespace Cerebral_Arena
                 }
                 foreach (GameObjects b in Boss1FireBallRight)
                 {
-                    if (Math.Sqrt((shieldobject.position.X - b.position.X) * (shieldobject.position.X - b.position.X) + (shieldobject.position.Y - b.position.Y) * (shieldobject.position.Y - b.position.Y)) < 125 + 8)
+                    if (Math.Sqrt((shieldobject.position.X - b.position.X) * (shieldobject.position.X - b.position.X) + (shieldobject.position.Y - b.position.Y) * (shieldobject.position.Y - b.position.Y)) < 125 + fireBallRadius)
                     {
                         if (b.alive)
                         {
@@ -1968,9 +1968,8 @@ namespace Cerebral_Arena
                                 // ball just vanishes with no explosion and no damage.
                                 Rectangle boss1SpriteHit = new Rectangle((int)boss1.position.X + 30, (int)boss1.position.Y, boss1.sprite.Width - 60, boss1.sprite.Height);
                                 Rectangle boss1Hit1 = new Rectangle((int)boss1.position.X, (int)boss1.position.Y, 30, boss1.sprite.Height);
-                                // 680 is the boss frame width from boss1Rec1..4, so this strip is
-                                // the right-hand 30 px.
-                                Rectangle boss1Hit2 = new Rectangle((int)boss1.position.X + 680 - 30, (int)boss1.position.Y, 30, boss1.sprite.Height);
+                                // This strip is the right-hand 30 px of the boss frame.
+                                Rectangle boss1Hit2 = new Rectangle((int)boss1.position.X + boss1Rec1.Width - 30, (int)boss1.position.Y, 30, boss1.sprite.Height);
 
                                 // Contains needs the whole 16x16-ish ball rectangle inside the
                                 // area, not just an overlap.
